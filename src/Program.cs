@@ -8,7 +8,21 @@ namespace ConsoleApplication1
     {
         static void Main(string[] args)
         {
-            Console.WriteLine();
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "StringTest": StringTest(); break;
+                case "TimeTest": TimeTest(); break;
+                case "Demo": Demo(); break;
+                case "ParseUnix": ParseUnix(); break;
+                case "GetTimeSpan": GetTimeSpan(); break;
+                case "Test1": Class1.Test1(); break;
+                case "TestJson": Test.TestJson(); break;
+                case "ReadImgInfo": ReadImag.ReadImgInfo(); break;
+                case "HandlerTest": HandlerTest.Test(); break;
+                default:
+                    Console.WriteLine();
+                    break;
+            }
         }
 
         static void StringTest()
