@@ -15,7 +15,7 @@ namespace ConsoleApplication1
         {
             DoDelegate DD = new DoDelegate(PrintNowTime);
             //开始打印时间
-            IAsyncResult IRDD = DD.BeginInvoke(CallBackImp,null);
+            DD.BeginInvoke(CallBackImp,null);
 
             DoSomeThing();
 
